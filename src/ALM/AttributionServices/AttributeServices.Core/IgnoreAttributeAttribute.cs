@@ -1,0 +1,21 @@
+using System;
+using Fasterflect;
+
+namespace Telrovik.BusinessObjects.Attributes
+{
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
+    internal sealed class IgnoreAttributeAttribute : Attribute
+    {
+        public IgnoreAttributeAttribute(Type attributeType)
+        {
+            if (!attributeType.Implements<Attribute>())
+            {
+                throw new ArgumentException("attributeType implementiert den Attribute-Typ nicht", nameof(attributeType));
+            }
+
+            AttributeType = attributeType ?? throw new ArgumentNullException(nameof(attributeType));
+        }
+
+        public Type AttributeType { get; }
+    }
+}

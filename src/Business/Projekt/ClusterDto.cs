@@ -1,0 +1,17 @@
+namespace Telrovik.BusinessObjects.Business.Projekt {
+	using Telrovik.BusinessObjects.Attributes;
+	using Telrovik.BusinessObjects.Common;
+	using Telrovik.Shared;
+	using System;
+	using System.ComponentModel.DataAnnotations;
+#if SERVER
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Data.Entity;
+    using System.Data.SqlTypes;
+#endif
+
+	[Serializable]
+	[MetadataType(typeof(ClusterDtoMetadata))]
+	public class ClusterDto : ProjektBaseDto, IBusinessBaseSummeDto {
+	}
+}

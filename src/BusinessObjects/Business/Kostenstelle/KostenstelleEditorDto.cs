@@ -1,0 +1,6 @@
+namespace Telrovik.BusinessObjects.Business.Kostenstelle
+{
+  public class KostenstelleEditorDto : BusinessBaseObjectResponsibleEditorDto<KostenstelleBaseDto, GeschäftsbereichListDto>
+  {
+  }
+}

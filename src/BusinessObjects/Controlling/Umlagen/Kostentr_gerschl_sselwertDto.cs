@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using Telrovik.BusinessObjects.Business.Kostenträger;
+
+
+namespace Telrovik.BusinessObjects.Controlling.Umlagen
+{
+	[Serializable]
+	public class KostenträgerschlüsselwertDto : SchlüsselwertDto
+	{
+		private KostenträgerListDto _Ziel;
+		public KostenträgerListDto Ziel
+		{
+			get { return _Ziel; }
+			set { if (!Equals(_Ziel, value)) { _Ziel = value; OnPropertyChanged(nameof(Ziel)); } }
+		}
+
+		public override bool Equals(object obj)
+		{
+			var y = obj as KostenträgerschlüsselwertDto;
+			return y != null && base.Equals(obj) && EqualityComparer<KostenträgerListDto>.Default.Equals(Ziel, y.Ziel);
+		}
+
+		public override int GetHashCode()
+		{
+			var hashCode = 1636496539;
+			hashCode = hashCode * -1521134295 + base.GetHashCode();
+			hashCode = hashCode * -1521134295 + EqualityComparer<KostenträgerListDto>.Default.GetHashCode(Ziel);
+			return hashCode;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Telrovik.BusinessObjects.Reporting
+{
+	public class ReportParameterDateValueDto : ReportParameterValueDto<DateTime>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Telrovik.BusinessObjects.Reporting
+{
+	public class ReportParameterStringValueDto : ReportParameterValueDto<string>
+	{
+	}
+}

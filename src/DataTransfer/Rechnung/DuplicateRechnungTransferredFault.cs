@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telrovik.BusinessObjects.Rechnung
+{
+    [DataContract]
+    public class DuplicateRechnungTransferredFault
+    {
+        [DataMember]
+        public string Sequenznummer { get; set; }
+    }
+}
