@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.ServiceModel;
 using Telrovik.BusinessObjects.Common;
-using Telrovik.Services;
 
 namespace Telrovik.BusinessObjects.Staff
 {

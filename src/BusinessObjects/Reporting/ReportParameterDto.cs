@@ -180,7 +180,7 @@ namespace Telrovik.BusinessObjects.Reporting
 	{
 		T _value = default;
 
-		public override Object Object => Value;
+		public override Object Object { get => Value; set => Value = (T)value; }
 
 		public override void SetDefault() => Value = default(T);
 

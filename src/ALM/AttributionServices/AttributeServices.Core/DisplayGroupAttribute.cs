@@ -9,9 +9,9 @@ namespace Telrovik.BusinessObjects.Attributes
     {
         public const string HeaderGroupName = "^";
 
-        public DisplayGroupAttribute(int order, [NotNull] string groupName)
+        public DisplayGroupAttribute(int order, [NotNull] string name)
         {
-            GroupName = groupName;
+            GroupName = name;
             Order = order;
         }
 

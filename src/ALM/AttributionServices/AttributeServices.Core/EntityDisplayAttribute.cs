@@ -16,8 +16,8 @@ namespace Telrovik.BusinessObjects.Attributes
             Gender = gender;
         }
 
-        public EntityDisplayAttribute(string name, string pluralName, Gender gender) : this(name, gender) =>
-            PluralName = pluralName;
+        public EntityDisplayAttribute(string singular, string plural, Gender gender) : this(singular, gender) =>
+            PluralName = plural;
 
         public string Name { get; }
         public string PluralName { get; }
@@ -129,7 +129,7 @@ namespace Telrovik.BusinessObjects.Attributes
 
         public string GetCount(int count)
         {
-            if (count == 0) return "k" + IndefiniteArticle + " " + PluralName;
+            if (count == 0) return "keine " + PluralName;
             if (count == 1) return SingleEntityText;
             return count + " " + PluralName;
         }

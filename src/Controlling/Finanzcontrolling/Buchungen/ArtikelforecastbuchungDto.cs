@@ -5,7 +5,6 @@ using Telrovik.BusinessObjects.Attributes;
 
 
 using Telrovik.BusinessObjects.Common;
-using Telrovik.BusinessObjects.Business.Personalwirtschaft.Abteilung;
 using Telrovik.BusinessObjects.Staff;
 using Telrovik.BusinessObjects.Business.Kostenart;
 
@@ -16,10 +15,10 @@ namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen
     {
         private ArtikelbuchungMetadata() { }
 
-        [Ignore(typeof(RequiredAttribute))]
+        [IgnoreAttribute(typeof(RequiredAttribute))]
         public object Kostenart { get; set; }
 
-        [Ignore(typeof(RequiredAttribute))]
+        [IgnoreAttribute(typeof(RequiredAttribute))]
         public object Kostenstelle { get; set; }
     }
 

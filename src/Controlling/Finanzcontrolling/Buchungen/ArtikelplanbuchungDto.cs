@@ -5,7 +5,6 @@ using Telrovik.BusinessObjects.Attributes;
 
 
 using Telrovik.BusinessObjects.Common;
-using Telrovik.BusinessObjects.Business.Personalwirtschaft.Abteilung;
 using Telrovik.BusinessObjects.Staff;
 using Telrovik.BusinessObjects.Business.Kostenart;
 

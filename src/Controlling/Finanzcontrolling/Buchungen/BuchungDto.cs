@@ -10,7 +10,6 @@ using Telrovik.BusinessObjects.Attributes;
 using Telrovik.BusinessObjects.Common;
 using Telrovik.BusinessObjects.Attachments;
 using Telrovik.BusinessObjects.Business;
-using Telrovik.BusinessObjects.Business.Personalwirtschaft.Abteilung;
 using Telrovik.BusinessObjects.Staff;
 using Telrovik.BusinessObjects.Business.Kostenstelle;
 using Telrovik.BusinessObjects.Business.Kostenart;

@@ -1,6 +1,5 @@
 using Telrovik.BusinessObjects.Attributes;
 using Telrovik.BusinessObjects.Common;
-using Telrovik.BusinessObjects.Model;
 using System;
 using System.Runtime.Serialization;
 

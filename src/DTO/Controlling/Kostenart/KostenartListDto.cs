@@ -1,6 +1,5 @@
 using Telrovik.BusinessObjects.Attributes;
 using Telrovik.BusinessObjects.Extensions;
-using Telrovik.BusinessObjects.Model;
 using Telrovik.BusinessObjects.Permissions;
 using Telrovik.Shared;
 using System;

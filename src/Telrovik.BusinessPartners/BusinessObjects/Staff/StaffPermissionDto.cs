@@ -3,7 +3,6 @@ namespace Telrovik.BusinessObjects.Staff
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
 	using Telrovik.BusinessObjects.Business;
-	using Telrovik.BusinessObjects.Caching;
 	using Telrovik.BusinessObjects.Permissions;
 
 	/// <summary>

@@ -8,7 +8,7 @@ using Telrovik.BusinessObjects.Business.Kostenstelle;
 using Telrovik.BusinessObjects.Business.Kostenträger;
 using Telrovik.BusinessObjects.Business.Projekt;
 using Telrovik.BusinessObjects.Common;
-using Telrovik.BusinessObjects.Enums;
+using Telrovik.BusinessObjects.Rechnungswesen.IBL;
 
 namespace Telrovik.BusinessObjects.Controlling.IBL
 {

@@ -2,14 +2,10 @@ using Telrovik.BusinessObjects.Common;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Bilanzposition;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Finanzposition;
 using Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Artikel;
-using Telrovik.BusinessObjects.Controlling.Kostenträger;
 using Telrovik.BusinessObjects.Rechnung;
-using Telrovik.BusinessObjects.Shared;
 using Telrovik.Shared;
 using System;
 using System.ComponentModel.DataAnnotations;
-using Telrovik.BusinessObjects.Controlling.KonsoMonat;
-using BusinessObjects.Security;
 using Telrovik.BusinessObjects.Business.Kostenstelle;
 
 namespace Telrovik.BusinessObjects.Business.Kostenart {

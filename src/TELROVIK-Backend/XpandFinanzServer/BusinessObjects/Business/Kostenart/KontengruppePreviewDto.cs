@@ -1,13 +1,9 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using BusinessObjects;
-using BusinessObjects.Security;
 using Telrovik.BusinessObjects.Attributes;
 using Telrovik.BusinessObjects.Common;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Bilanzposition;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Finanzposition;
-using Telrovik.BusinessObjects.Controlling.Kostenträger;
-using Telrovik.BusinessObjects.Shared;
 using Telrovik.Shared;
 
 

@@ -1,16 +1,12 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using BusinessObjects;
-using BusinessObjects.Security;
 using Telrovik.BusinessObjects.Attributes;
 using Telrovik.BusinessObjects.Common;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Bilanzposition;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Finanzposition;
 using Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Artikel;
-using Telrovik.BusinessObjects.Controlling.Kostenträger;
 using Telrovik.BusinessObjects.Rechnung;
-using Telrovik.BusinessObjects.Shared;
 using Telrovik.Shared;
 
 

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using BusinessObjects;
-using BusinessObjects.Security;
 using Telrovik.BusinessObjects.Common;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Bilanzposition;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Finanzposition;
 using Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Artikel;
-using Telrovik.BusinessObjects.Controlling.Kostenträger;
 using Telrovik.BusinessObjects.Rechnung;
-using Telrovik.BusinessObjects.Shared;
 using Telrovik.Shared;
 
 namespace Telrovik.BusinessObjects.Business.Kostenart {

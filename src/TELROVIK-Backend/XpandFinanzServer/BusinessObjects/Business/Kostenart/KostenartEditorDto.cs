@@ -1,5 +1,4 @@
 using Telrovik.BusinessObjects.Controlling.Bilanz.Bilanzposition;
-using Telrovik.BusinessObjects.Shared;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 

@@ -1,4 +1,3 @@
-using BusinessObjects.Security;
 using Telrovik.BusinessObjects.Attributes;
 using Telrovik.BusinessObjects.Extensions;
 using System;

@@ -1,16 +1,7 @@
-using BusinessObjects;
-using BusinessObjects.Finanzen.Bankkonto;
-using BusinessObjects.Security;
-using BusinessObjects.Shared.Zahlungsbedingung;
-using Telrovik.BusinessObjects.Business.Personal;
-using Telrovik.BusinessObjects.Business.Rechnung;
 using Telrovik.BusinessObjects.Common;
 using Telrovik.BusinessObjects.Controlling.Bilanz.Finanzposition;
-using Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Auftrag;
-using Telrovik.BusinessObjects.Controlling.Zeiterfassung;
 using Telrovik.BusinessObjects.Extensions;
 using Telrovik.BusinessObjects.Permissions;
-using Telrovik.BusinessObjects.Shared;
 using Telrovik.BusinessObjects.Staff;
 using Telrovik.Shared;
 using System;

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
-using BusinessObjects.Security;
 using Telrovik.BusinessObjects.Attributes;
 using Telrovik.BusinessObjects.Common;
 using Telrovik.BusinessObjects.Extensions;
-using Telrovik.BusinessObjects.Shared;
 using Telrovik.BusinessObjects.Staff;
 using Telrovik.Shared;
 

@@ -1,9 +1,7 @@
 using Telrovik.BusinessObjects.Attributes;
 using System.Drawing;
 using System.Runtime.Serialization;
-using Telrovik.BusinessObjects.Model;
 using Telrovik.BusinessObjects.Staff;
-using Telrovik.BusinessObjects.Tools;
 using System.ComponentModel.DataAnnotations;
 using Telrovik.BusinessObjects.Common;
 using System;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
-using Telrovik.BusinessObjects.Tools;
 
 namespace Telrovik.BusinessObjects.Rechnung.Eskalation
 {

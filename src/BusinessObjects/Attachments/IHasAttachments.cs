@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Attachments
+{
+    /// <summary>
+    /// Objekt mit angehängten Dateien und Aufgaben.
+    /// </summary>
+    public interface IHasAttachments
+    {
+    }
+}

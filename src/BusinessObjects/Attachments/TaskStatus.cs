@@ -1,0 +1,11 @@
+namespace Telrovik.BusinessObjects.Attachments
+{
+    /// <summary>
+    /// Bearbeitungsstand einer Aufgabe.
+    /// </summary>
+    public enum TaskStatus
+    {
+        Offen,
+        Erledigt
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Common
+{
+    /// <summary>
+    /// Objekt, das als gelöscht markiert werden kann.
+    /// </summary>
+    public interface IHasDeletedState
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Common
+{
+    /// <summary>
+    /// Objekt mit Schlagworten.
+    /// </summary>
+    public interface IHasTags
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Common
+{
+    /// <summary>
+    /// Objekt mit einer Id.
+    /// </summary>
+    public interface IIdentifiable
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Common
+{
+    /// <summary>
+    /// Vorschau eines Objekts (zwischen Listen- und Vollobjekt).
+    /// </summary>
+    public interface IPreviewDto
+    {
+    }
+}

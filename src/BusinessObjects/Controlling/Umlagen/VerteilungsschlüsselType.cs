@@ -1,0 +1,11 @@
+namespace Telrovik.BusinessObjects.Controlling.Umlagen
+{
+    /// <summary>
+    /// Objekttyp, auf den ein Verteilungsschlüssel verteilt.
+    /// </summary>
+    public enum VerteilungsschlüsselType
+    {
+        Kostenstelle,
+        Kostenträger
+    }
+}

@@ -1,0 +1,11 @@
+namespace Telrovik.BusinessObjects.Permissions
+{
+    /// <summary>
+    /// Berechtigung einer Gruppe.
+    /// </summary>
+    public enum GroupPermissionAccess
+    {
+        Lesen,
+        Schreiben
+    }
+}

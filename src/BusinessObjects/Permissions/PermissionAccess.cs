@@ -1,0 +1,11 @@
+namespace Telrovik.BusinessObjects.Permissions
+{
+    /// <summary>
+    /// Berechtigung einer Person.
+    /// </summary>
+    public enum PermissionAccess
+    {
+        Lesen,
+        Schreiben
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Rechnung
+{
+    /// <summary>
+    /// Objekt mit Prüfungsergebnissen.
+    /// </summary>
+    public interface IHasErgebnisse
+    {
+    }
+}

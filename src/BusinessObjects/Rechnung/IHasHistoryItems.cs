@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Rechnung
+{
+    /// <summary>
+    /// Objekt mit einem Verlauf.
+    /// </summary>
+    public interface IHasHistoryItems
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Telrovik.BusinessObjects.Rechnung
+{
+    /// <summary>
+    /// Art einer Prüfung.
+    /// </summary>
+    public enum PrüfungType
+    {
+        Rechnungsprüfung,
+        Aufteilungsprüfung
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Staff
+{
+    /// <summary>
+    /// Person oder Gruppe mit Funktionsberechtigungen.
+    /// </summary>
+    public interface IHasFunctionAllocationsDto
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Objekt mit einer Zugriffsliste.
+    /// </summary>
+    public interface IAccessListControlledDto
+    {
+    }
+}

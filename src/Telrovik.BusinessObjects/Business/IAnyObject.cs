@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Eintrag "(Alle …)" einer Auswahlliste.
+    /// </summary>
+    public interface IAnyObject
+    {
+    }
+}

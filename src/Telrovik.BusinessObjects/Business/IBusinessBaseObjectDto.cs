@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Vollständiges, bearbeitbares Stammobjekt.
+    /// </summary>
+    public interface IBusinessBaseObjectDto
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Summenobjekt (Gruppe) der Hierarchie der Stammobjekte.
+    /// </summary>
+    public interface IBusinessBaseSummeDto
+    {
+    }
+}

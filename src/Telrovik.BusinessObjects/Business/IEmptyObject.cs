@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Eintrag "(Ohne …)" einer Auswahlliste.
+    /// </summary>
+    public interface IEmptyObject
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Eintrag "(Mit …)" einer Auswahlliste.
+    /// </summary>
+    public interface INonEmptyObject
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Besonderer Eintrag einer Auswahlliste, der kein gespeichertes Objekt ist.
+    /// </summary>
+    public interface ISpecialObject
+    {
+    }
+}

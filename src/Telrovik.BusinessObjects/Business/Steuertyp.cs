@@ -1,0 +1,12 @@
+namespace Telrovik.BusinessObjects.Business
+{
+    /// <summary>
+    /// Art eines Steuerschlüssels.
+    /// </summary>
+    public enum Steuertyp
+    {
+        Brutto,
+        Netto,
+        NettoVSt
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telrovik.BusinessObjects.Errors
+{
+    /// <summary>
+    /// Fehler mit einer Meldung.
+    /// </summary>
+    public interface IHasMessage
+    {
+    }
+}
