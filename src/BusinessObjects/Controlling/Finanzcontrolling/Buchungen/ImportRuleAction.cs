@@ -16,7 +16,8 @@ namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen
 
         public ImportActionType ActionType { get; set; }
         public string PropertyName { get; set; }
-        public object Value { get; set; }
+        private object value;
+        public object Value { get => value; set { this.value = value; OnValueChanged(); } }
 
         private IEnumerable<ImportRuleActionPlaceholder> placeholders;
 
