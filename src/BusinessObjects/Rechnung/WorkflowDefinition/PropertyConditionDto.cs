@@ -96,7 +96,7 @@ namespace Telrovik.BusinessObjects.Rechnung.WorkflowDefinition
 					    var strings = Values.All(v => v is string)
 						    ? Values.OfType<string>().Select(v => '\"' + v + '\"').ToArray()
 						    : Values.Select(v => v.ToString()).ToArray();
-					    return String.Join(", ", strings.Take(strings.Length - 1)) + " oder " + strings.Last();
+					    return strings.Length == 1 ? strings[0] : String.Join(", ", strings.Take(strings.Length - 1)) + " oder " + strings.Last();
 				    }
 			    }
 

@@ -1,6 +1,5 @@
 using Fasterflect;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
 namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen
@@ -8,10 +7,8 @@ namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen
     /// <summary>
     /// Bedingung einer Importregel: die Eigenschaft PropertyName einer Istimportbuchung hat den Wert Value.
     /// </summary>
-    public class ImportRuleCondition : IImportRuleItem, IValidatableObject, INotifyPropertyChanged
+    public class ImportRuleCondition : IImportRuleItem, IValidatableObject
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
         public string PropertyName { get; set; }
         public object Value { get; set; }
 
