@@ -169,6 +169,23 @@ namespace Telrovik.BusinessObjects.Tests
             rechnung.IBAN = "DE02";
             rechnung.Id = 4;
             Assert.Equal(new[] { "IBAN", "Id" }, changed);
+
+            var verteilungsart = new Controlling.IBL.VerteilungsartDto();
+            changed.Clear();
+            verteilungsart.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+            verteilungsart.DeletedAt = new DateTime(2024, 1, 1);
+            verteilungsart.DeletedAt = new DateTime(2024, 1, 1);
+            Assert.Equal(new[] { "DeletedAt", "IsDeleted" }, changed);
+
+            // a share changes only when its value does: 2/6 is 1/3
+            var kapazität = new Controlling.Kapazitäten.KostenstellenkapazitätDto { Anteil = new Telrovik.Shared.Fraction(1, 3) };
+            changed.Clear();
+            kapazität.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+            kapazität.Anteil = new Telrovik.Shared.Fraction(2, 6);
+            Assert.Empty(changed);
+            kapazität.Anteil = new Telrovik.Shared.Fraction(1, 2);
+            Assert.Equal(new[] { "Anteil" }, changed);
+            Assert.NotEqual(default, new Telrovik.Shared.Fraction(0, 1));
         }
 
         // Job 10

@@ -11,8 +11,5 @@ namespace Telrovik.BusinessObjects.Common
     {
         [DataMember]
         public string Message { get; set; }
-
-        [DataMember]
-        public DateTime Time { get; set; }
     }
 }
