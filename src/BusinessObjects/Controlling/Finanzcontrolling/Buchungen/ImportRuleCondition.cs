@@ -1,4 +1,3 @@
-using Fasterflect;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
@@ -14,19 +13,10 @@ namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen
 
         public IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
         {
-            var propertyInfo = typeof(IstImportbuchungDto).Property(PropertyName);
-
-            // PropertyName muss existieren
-            if (propertyInfo == null)
+            var propertyError = ImportRuleValueValidator.ValidatePropertyValue(PropertyName, Value);
+            if (propertyError != null)
             {
-                yield return new ValidationResult($"Die Eigenschaft {PropertyName} konnte nicht gefunden werden", new string[] { nameof(PropertyName) });
-                yield break;
-            }
-
-            // Value muss zum Typ der Eigenschaft konvertierbar sein
-            if (!ImportRuleValueValidator.IsValidValueForPropertyType(Value, propertyInfo.PropertyType))
-            {
-                yield return new ValidationResult($"Der Wert der Eigenschaft {PropertyName} kann nicht in den Typ {propertyInfo.PropertyType} konvertiert werden", new string[] { nameof(Value) });
+                yield return propertyError;
             }
         }
     }
