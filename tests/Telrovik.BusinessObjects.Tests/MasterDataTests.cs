@@ -131,6 +131,17 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Equal("Text", action.Placeholders.Single().Name);
         }
 
+        [Fact]
+        public void ImportRule_RaisesPropertyChangedOnlyOnChange()
+        {
+            var rule = new ImportRule { Name = "Strom" };
+            var changed = new List<string>();
+            rule.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+            rule.Name = "Gas";
+            rule.Name = "Gas";
+            Assert.Equal(new[] { "Name" }, changed);
+        }
+
         // Job 13
         [Fact]
         public void Importbuchung_ReportsMissingObjectsAndTheExistingBuchung()

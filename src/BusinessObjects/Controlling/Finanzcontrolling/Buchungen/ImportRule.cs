@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 
+[assembly: PropertyChanged.FilterType("ImportRule")]
+
 namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen
 {
     public class ImportRule : INotifyPropertyChanged, IValidatableObject

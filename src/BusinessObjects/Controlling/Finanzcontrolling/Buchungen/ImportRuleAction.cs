@@ -16,8 +16,7 @@ namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen
 
         public ImportActionType ActionType { get; set; }
         public string PropertyName { get; set; }
-        private object value;
-        public object Value { get => value; set { this.value = value; OnValueChanged(); } }
+        public object Value { get; set; }
 
         private IEnumerable<ImportRuleActionPlaceholder> placeholders;
 
