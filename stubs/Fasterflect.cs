@@ -42,10 +42,5 @@ namespace Fasterflect
                 ? properties.ToList()
                 : properties.Where(p => names.Contains(p.Name)).ToList();
         }
-
-        public static bool Implements<T>(this Type type)
-        {
-            return typeof(T).IsAssignableFrom(type);
-        }
     }
 }

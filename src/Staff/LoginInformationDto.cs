@@ -65,7 +65,7 @@ namespace Telrovik.BusinessObjects.Staff
         {
             get
             {
-                if (!IsDomainUser)
+                if (!IsDomainUser || Username == null)
                     return null;
 
                 var index = Username.IndexOf("@");
@@ -84,7 +84,7 @@ namespace Telrovik.BusinessObjects.Staff
         {
             get
             {
-                if (!IsDomainUser)
+                if (!IsDomainUser || Username == null)
                     return Username;
 
                 var index = Username.IndexOf("@");

@@ -78,6 +78,19 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Equal("Miete (1.234,56 €)", new IstbuchungDto { Text = "Miete", Betrag = 1234.56m }.ToString());
             Assert.Equal("19 % Vorsteuer", new SteuerschlüsselDto { Steuersatz = 0.19m, Name = "Vorsteuer" }.ToString());
             Assert.Equal("ohne Projekt", ProjektListBaseDto.Empty.GetDisplayName());
+            Assert.Equal("7", new NummerDto { Nummer = 7 }.ToString());
+            Assert.Equal("Schraube 2,5", new PositionDto { Name = "Schraube", Menge = 2.5m }.ToString());
+        }
+
+        private class NummerDto : MinimalDto
+        {
+            [DisplayPart(0)] public int Nummer { get; set; }
+        }
+
+        private class PositionDto : MinimalDto
+        {
+            [DisplayPart(0)] public string Name { get; set; }
+            [DisplayPart(1)] public decimal Menge { get; set; }
         }
 
         // Job 7
@@ -211,10 +224,12 @@ namespace Telrovik.BusinessObjects.Tests
         [InlineData("CORP\\jdoe", true, "CORP", "jdoe")]
         [InlineData("jdoe", true, "(unbekannt)", "jdoe")]
         [InlineData("jdoe@corp.local", false, null, "jdoe@corp.local")]
+        [InlineData(null, true, null, null)]
         public void Login_SplitsDomainAndUserName(string username, bool isDomainUser, string domain, string domainUsername)
         {
             var login = new LoginInformationDto { Username = username, IsDomainUser = isDomainUser };
             Assert.Equal((domain, domainUsername), (login.Domain, login.DomainUsername));
+            Assert.Equal(login.GetHashCode(), new LoginInformationDto { Username = username, IsDomainUser = isDomainUser }.GetHashCode());
         }
 
         // Job 19

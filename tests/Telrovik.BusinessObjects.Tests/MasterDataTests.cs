@@ -16,6 +16,7 @@ using Telrovik.BusinessObjects.Controlling.Finanzcontrolling.Buchungen;
 using Telrovik.BusinessObjects.Controlling.IBL;
 using Telrovik.BusinessObjects.Controlling.Kapazitäten;
 using Telrovik.BusinessObjects.Controlling.Umlagen;
+using Telrovik.BusinessObjects.Permissions;
 using Telrovik.BusinessObjects.Rechnungswesen.IBL;
 using Telrovik.BusinessObjects.Reporting;
 using Telrovik.BusinessObjects.Staff;
@@ -239,6 +240,11 @@ namespace Telrovik.BusinessObjects.Tests
             var messages = Messages(person).ToList();
             Assert.Contains("Zeitabschnitte können nicht nach dem Austritt beginnen.", messages);
             Assert.Contains("Der Benutzername \"jdoe\" wurde mehrfach angegeben.", messages);
+            Assert.DoesNotContain("Zeitabschnitte können nicht nach dem Austritt beginnen.", Messages(new PersonDto { Austritt = person.Austritt }));
+
+            var direkt = new GroupPermissionDto { PermissionedObject = new KostenstelleListDto { Id = 5 }, ExtendedPermissions = ExtendedPermission.Vollzugriff };
+            var geerbt = new GroupPermissionDto { PermissionedObject = new KostenstelleListDto { Id = 5 }, ExtendedPermissions = ExtendedPermission.Vollzugriff, PermissionedBy = "Vertrieb" };
+            Assert.Single(new HashSet<StaffPermissionDto> { direkt, geerbt });
         }
 
         // Job 17
@@ -316,6 +322,7 @@ namespace Telrovik.BusinessObjects.Tests
             };
             Assert.Equal(ben, task.LatestStatus.Person);
             Assert.Equal(1, task.CreatedById);
+            Assert.Null(new TaskDto { StatusList = new TaskStatusListItemDto[0] }.CreatedById);
         }
 
         // Job 21

@@ -170,7 +170,7 @@ namespace Telrovik.BusinessObjects.Attachments
             .FirstOrDefault();
 
         public int? CreatedById => StatusList?.OrderBy(s => s.ChangedAt).FirstOrDefault()
-            .Person.Id;
+            ?.Person?.Id;
 
         [Display(Order = 2)]
         [DataType(DataType.Date)]

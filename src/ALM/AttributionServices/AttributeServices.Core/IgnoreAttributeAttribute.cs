@@ -1,5 +1,4 @@
 using System;
-using Fasterflect;
 
 namespace Telrovik.BusinessObjects.Attributes
 {
@@ -8,7 +7,7 @@ namespace Telrovik.BusinessObjects.Attributes
     {
         public IgnoreAttributeAttribute(Type attributeType)
         {
-            if (!attributeType.Implements<Attribute>())
+            if (!typeof(Attribute).IsAssignableFrom(attributeType))
             {
                 throw new ArgumentException("attributeType implementiert den Attribute-Typ nicht", nameof(attributeType));
             }

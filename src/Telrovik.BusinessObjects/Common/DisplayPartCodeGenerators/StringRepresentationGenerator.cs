@@ -44,8 +44,8 @@ namespace Telrovik.BusinessObjects.Common.DisplayPartCodeGenerators
                 if (displayProperties[0].PropertyType != typeof(string))
                 {
                     // [p1 != null ? p1.ToString() : emptystring]
-                    var nullCheck = Expression.NotEqual(stringConvert,
-                        Expression.Constant(null, displayProperties[0].PropertyType));
+                    var nullCheck = Expression.NotEqual(Expression.Convert(stringConvert, typeof(object)),
+                        Expression.Constant(null));
 
                     var convert = displayProperties[0].PropertyType.GetMethod(nameof(ToString), Type.EmptyTypes);
                     var call = Expression.Call(stringConvert, convert);
@@ -66,7 +66,7 @@ namespace Telrovik.BusinessObjects.Common.DisplayPartCodeGenerators
             else
             {
                 // array to arry [p1, p2, p3, ...] --> string
-                var stringConvert = GetDisplayProperties(type).Select(p => Expression.Property(convertedParameter, p));
+                var stringConvert = GetDisplayProperties(type).Select(p => Expression.Convert(Expression.Property(convertedParameter, p), typeof(object)));
                 var propertyArrayExpr = Expression.NewArrayInit(typeof(object), stringConvert);
 
                 // [p1 p2 p3]

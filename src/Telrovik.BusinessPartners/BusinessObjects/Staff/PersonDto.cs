@@ -153,7 +153,7 @@ namespace Telrovik.BusinessObjects.Staff
 		public IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
 		{
 			// Prüfung, ob Zeitabschnitte nach dem Austritt starten.
-			if (Austritt != null && Austritt.Any(a => Teilzeitblöcke.Any(t => t.BasisType == a.Key && t.Beginn.Date > a.Value.Date)))
+			if (Austritt != null && Teilzeitblöcke != null && Austritt.Any(a => Teilzeitblöcke.Any(t => t.BasisType == a.Key && t.Beginn.Date > a.Value.Date)))
 			{
 				yield return new ValidationResult("Zeitabschnitte können nicht nach dem Austritt beginnen.", new[] { nameof(Austritt), nameof(Teilzeitblöcke) });
 			}

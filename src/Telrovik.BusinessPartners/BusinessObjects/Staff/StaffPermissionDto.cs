@@ -43,7 +43,6 @@ namespace Telrovik.BusinessObjects.Staff
 			var hashCode = -433487950;
 			hashCode = hashCode * -1521134295 + EqualityComparer<BusinessBaseObjectListDto>.Default.GetHashCode(this.PermissionedObject);
 			hashCode = hashCode * -1521134295 + ExtendedPermissions.GetHashCode();
-			hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(PermissionedBy);
 			return hashCode;
 		}
 	}
