@@ -213,6 +213,8 @@ namespace Telrovik.BusinessObjects.Tests
                 new RechnungConditionDto { Property = "Währung", Operator = ConditionOperator.IsIn, Values = new object[] { "EUR" } }.ToString());
             Assert.Equal("Währung ist nicht \"CHF\"",
                 new RechnungConditionDto { Property = "Währung", Operator = ConditionOperator.IsNotIn, Values = new object[] { "CHF" } }.ToString());
+            Assert.Equal("Wochenarbeitszeit von Verantwortlicher ist gleich 40,00h",
+                new RechnungConditionDto { Property = "Verantwortlicher.HoursPerWeek", Operator = ConditionOperator.Equal, Value = 40m }.ToString());
             Assert.Equal("Betrag ist gleich 1.000,00",
                 new RechnungConditionDto { Property = "Betrag", Operator = ConditionOperator.Equal, Value = 1000m }.ToString());
             Assert.Equal("Buchungstext enthält \"Miete\"",

@@ -110,7 +110,9 @@ namespace Telrovik.BusinessObjects.Rechnung.WorkflowDefinition
 			    {
 				    valueFormatted = string.Format(displayFormatAttribute == null
 						    ? dataTypeAttribute.DisplayFormat.DataFormatString
-						    : ("{0:" + displayFormatAttribute?.DataFormatString + "}"),
+						    : displayFormatAttribute.DataFormatString.Contains("{0")
+							    ? displayFormatAttribute.DataFormatString.Replace("{}", string.Empty)
+							    : ("{0:" + displayFormatAttribute?.DataFormatString + "}"),
 					    Value);
 			    }
 
