@@ -10,7 +10,7 @@ using Xunit;
 namespace Telrovik.BusinessObjects.Tests
 {
     /// <summary>
-    /// Job 22: the service contracts load as WCF describes them, and faults and streams carry what they are given.
+    /// The service contracts load as WCF describes them, and faults and streams carry what they are given.
     /// </summary>
     public class ContractTests
     {

@@ -21,7 +21,7 @@ using Xunit;
 namespace Telrovik.BusinessObjects.Tests
 {
     /// <summary>
-    /// Jobs 1, 6, 7, 8, 9, 10, 16 and 19: the DTO core that every DTO rests on.
+    /// The DTO core that every DTO rests on.
     /// </summary>
     public class CoreTests
     {
@@ -30,7 +30,6 @@ namespace Telrovik.BusinessObjects.Tests
             CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
         }
 
-        // Job 1
         [Fact]
         public void Validate_ReportsAttributeErrorsOfTheDtoAndItsMetadataClass()
         {
@@ -67,7 +66,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.DoesNotContain("Kostenstelle", artikelbuchung);
         }
 
-        // Job 6
         [Fact]
         public void ToString_JoinsTheDisplayPartsOrNamesTheEmptyObject()
         {
@@ -93,7 +91,6 @@ namespace Telrovik.BusinessObjects.Tests
             [DisplayPart(1)] public decimal Menge { get; set; }
         }
 
-        // Job 7
         [Fact]
         public void EntityDisplay_BuildsGermanWording()
         {
@@ -113,7 +110,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Equal("den Verantwortlichen", term.GetAccusative(verantwortlicher));
         }
 
-        // Job 8
         [Fact]
         public void GetAttribute_FindsAttributesOnBaseTypesAndMetadataClasses()
         {
@@ -128,7 +124,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Throws<AmbiguousMatchException>(() => typeof(RechnungDto).GetAttribute<DisplayGroupAttribute>());
         }
 
-        // Job 9
         [Fact]
         public void Equals_ComparesTypeAndIdAndUnsavedObjectsByReference()
         {
@@ -201,7 +196,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.NotEqual(default, new Telrovik.Shared.Fraction(0, 1));
         }
 
-        // Job 10
         [Fact]
         public void Basis_ComparesAndSorts()
         {
@@ -218,7 +212,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Equal("Forecast 2024 Q3", new QuartalBasisDto(BasisDto.BasisType.Forecast, 2024, 3).ToString());
         }
 
-        // Job 16
         [Theory]
         [InlineData("jdoe@corp.local", true, "corp.local", "jdoe")]
         [InlineData("CORP\\jdoe", true, "CORP", "jdoe")]
@@ -232,7 +225,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Equal(login.GetHashCode(), new LoginInformationDto { Username = username, IsDomainUser = isDomainUser }.GetHashCode());
         }
 
-        // Job 19
         [Fact]
         public void CurrencyInfo_FindsKnownAndMakesUnknownCurrencies()
         {

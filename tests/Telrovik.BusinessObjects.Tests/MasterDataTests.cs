@@ -26,7 +26,7 @@ using Xunit;
 namespace Telrovik.BusinessObjects.Tests
 {
     /// <summary>
-    /// Jobs 11 to 15, 17, 18, 20 and 21: selection lists, import rules, master data, staff and controlling.
+    /// Selection lists, import rules, master data, staff and controlling.
     /// </summary>
     public class MasterDataTests
     {
@@ -39,7 +39,6 @@ namespace Telrovik.BusinessObjects.Tests
         private static IEnumerable<(string, string)> Errors(IValidatableObject obj) =>
             obj.Validate(new ValidationContext(obj)).SelectMany(r => r.MemberNames.Select(m => (m, r.ErrorMessage)));
 
-        // Job 11
         [Fact]
         public void SelectionLists_OfferAnyNonEmptyAndEmptyEntries()
         {
@@ -69,7 +68,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Equal(found, new KostenstelleListDto { Nummer = "4711", Name = "Vertrieb Nord" }.Matches(input));
         }
 
-        // Job 12
         [Fact]
         public void ImportRule_ChecksConditionsActionsAndPlaceholders()
         {
@@ -143,7 +141,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Equal(new[] { "Name" }, changed);
         }
 
-        // Job 13
         [Fact]
         public void Importbuchung_ReportsMissingObjectsAndTheExistingBuchung()
         {
@@ -180,7 +177,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Contains("Die angegebene Kostenstelle wurde nicht gefunden", Messages(ohneKostenstelle));
         }
 
-        // Job 14
         [Fact]
         public void Kostenart_AlternativeBilanzpositionNeedsTheOtherGroupAndSide()
         {
@@ -224,7 +220,6 @@ namespace Telrovik.BusinessObjects.Tests
                 new FinanzpositionszuordnungKostenartDto { Kostenart = new KostenartListDto { Id = 1 } }.GetValidationErrors().Select(e => (e.PropertyName, e.Message)));
         }
 
-        // Job 15
         [Fact]
         public void Staff_GroupAndPersonRules()
         {
@@ -247,7 +242,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Single(new HashSet<StaffPermissionDto> { direkt, geerbt });
         }
 
-        // Job 17
         [Fact]
         public void Controlling_BuchungUmverteilungAuftragAndKapazitätRules()
         {
@@ -269,7 +263,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Contains("Das zugeordnete Projekt P-100 Relaunch ist abgeschlossen.", Messages(verteilung));
         }
 
-        // Job 18
         [Fact]
         public void Umlage_QuelleMustBeOfTheDeclaredType()
         {
@@ -306,7 +299,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.False(leer.IsEmpty);
         }
 
-        // Job 20
         [Fact]
         public void Task_FollowsItsStatusHistory()
         {
@@ -325,7 +317,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Null(new TaskDto { StatusList = new TaskStatusListItemDto[0] }.CreatedById);
         }
 
-        // Job 21
         [Fact]
         public void ReportParameters_SetDefaultObjectAndBoolDescriptions()
         {

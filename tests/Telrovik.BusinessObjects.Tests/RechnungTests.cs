@@ -17,7 +17,7 @@ using Xunit;
 namespace Telrovik.BusinessObjects.Tests
 {
     /// <summary>
-    /// Jobs 2 to 5: invoices, their splits and the audit workflow.
+    /// Invoices, their splits and the audit workflow.
     /// </summary>
     public class RechnungTests
     {
@@ -56,7 +56,6 @@ namespace Telrovik.BusinessObjects.Tests
             return rechnung.ValidationErrors.Select(e => (e.PropertyName, e.Message)).ToList();
         }
 
-        // Job 2
         [Fact]
         public void Validate_ReportsPaymentDiscountSumAndSplitErrors()
         {
@@ -147,7 +146,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.Throws<ArgumentException>(() => new AufteilungDto { Betrag = 1m }.GetValidationErrors().ToList());
         }
 
-        // Job 3
         [Fact]
         public void RequiredForWorkflow_DecidesWhetherAFieldIsCompleteForTheWorkflow()
         {
@@ -164,7 +162,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.False(new RechnungDto.InternalPaymentOnlyAttribute(isOptional: false).IsValidWhenInWorkflow(null, rechnung));
         }
 
-        // Job 4
         [Fact]
         public void WorkflowState_NewRestartColourAndCopiedSplits()
         {
@@ -184,7 +181,6 @@ namespace Telrovik.BusinessObjects.Tests
             Assert.False(aufteilung.Equals(kopie));
         }
 
-        // Job 5
         [Fact]
         public void AufteilungCondition_DescribesItselfInGerman()
         {
