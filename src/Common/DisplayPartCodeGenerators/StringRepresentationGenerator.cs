@@ -29,49 +29,49 @@ namespace Telrovik.BusinessObjects.Common.DisplayPartCodeGenerators
             var convertedParameter = Expression.Variable(type, "obj");
             var displayProperties = GetDisplayProperties(type);
 
-            Expression createStringex;
+            Expression body;
             if (displayProperties.Length == 0)
             {
                 // [(<type_name>)]
                 var typeName = GetTypeName(type, out _);
-                createStringex = Expression.Constant($"({typeName})");
+                body = Expression.Constant($"({typeName})");
             }
             else if (displayProperties.Length == 1)
             {
                 // [p1] --> string
-                var stringConvert = Expression.Property(convertedParameter, displayProperties[0]);
+                var property = Expression.Property(convertedParameter, displayProperties[0]);
 
                 if (displayProperties[0].PropertyType != typeof(string))
                 {
                     // [p1 != null ? p1.ToString() : emptystring]
-                    var nullCheck = Expression.NotEqual(Expression.Convert(stringConvert, typeof(object)),
+                    var nullCheck = Expression.NotEqual(Expression.Convert(property, typeof(object)),
                         Expression.Constant(null));
 
-                    var convert = displayProperties[0].PropertyType.GetMethod(nameof(ToString), Type.EmptyTypes);
-                    var call = Expression.Call(stringConvert, convert);
+                    var toStringMethod = displayProperties[0].PropertyType.GetMethod(nameof(ToString), Type.EmptyTypes);
+                    var call = Expression.Call(property, toStringMethod);
 
-                    createStringex = Expression.Condition(nullCheck, 
+                    body = Expression.Condition(nullCheck, 
                         call,
                         emptyString);
                 }
                 else
                 {
                     // [!IsNullOrEmpty(p1) ? p1 : emptyString]
-                    createStringex = Expression.Condition(
-                        Expression.Not(Expression.Call(typeof(string).GetMethod(nameof(string.IsNullOrEmpty)), stringConvert)), 
-                        stringConvert, 
+                    body = Expression.Condition(
+                        Expression.Not(Expression.Call(typeof(string).GetMethod(nameof(string.IsNullOrEmpty)), property)), 
+                        property, 
                         emptyString);
                 }
             }
             else
             {
-                // array to arry [p1, p2, p3, ...] --> string
-                var stringConvert = GetDisplayProperties(type).Select(p => Expression.Convert(Expression.Property(convertedParameter, p), typeof(object)));
-                var propertyArrayExpr = Expression.NewArrayInit(typeof(object), stringConvert);
+                // array [p1, p2, p3, ...] --> string
+                var propertyValues = displayProperties.Select(p => Expression.Convert(Expression.Property(convertedParameter, p), typeof(object)));
+                var propertyArrayExpr = Expression.NewArrayInit(typeof(object), propertyValues);
 
                 // [p1 p2 p3]
-                createStringex = Expression.Call(
-                    typeof(StringRepresentationGenerator).GetMethod(nameof(GetStringRepesentation), 
+                body = Expression.Call(
+                    typeof(StringRepresentationGenerator).GetMethod(nameof(GetStringRepresentation), 
                     System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic), 
                     propertyArrayExpr, emptyString);
             }
@@ -80,7 +80,7 @@ namespace Telrovik.BusinessObjects.Common.DisplayPartCodeGenerators
             return Expression.Lambda<Func<object, string>>(
                 Expression.Block(typeof(string), new[] { convertedParameter },
                     Expression.Assign(convertedParameter, Expression.Convert(objectParameter, type)),
-                    createStringex)
+                    body)
                 , objectParameter).Compile();
         }
 
@@ -106,7 +106,7 @@ namespace Telrovik.BusinessObjects.Common.DisplayPartCodeGenerators
 
             var gender = displayAttribute?.Gender ?? Gender.Neuter;
 
-            var genderArticle = gender switch
+            var unnamed = gender switch
             {
                 Gender.Female => "unbenannte",
                 Gender.Male => "unbenannter",
@@ -115,7 +115,7 @@ namespace Telrovik.BusinessObjects.Common.DisplayPartCodeGenerators
 
             var suffix = displayAttribute is null ? "-Objekt" : string.Empty;
 
-            return $"({genderArticle} {typeName}{suffix})";
+            return $"({unnamed} {typeName}{suffix})";
         }
 
         private static string GetTypeName(Type type, out EntityDisplayAttribute displayAttribute)
@@ -137,7 +137,7 @@ namespace Telrovik.BusinessObjects.Common.DisplayPartCodeGenerators
             return typename;
         }
 
-        private static string GetStringRepesentation(object[] components, string emptyText)
+        private static string GetStringRepresentation(object[] components, string emptyText)
         {
             components = components.Where(o =>
             {

@@ -484,9 +484,9 @@ namespace Telrovik.BusinessObjects.Controlling.Umlagen
 			if (!quelleType.IsAssignableFrom(Quelle.GetType()))
 			{
 				var attribute = quelleType.GetAttribute<EntityDisplayAttribute>();
-				var ueService = attribute.Gender == Gender.Female ? "e" : "";
+				var suffix = attribute.Gender == Gender.Female ? "e" : "";
 				return new ValidationResult(
-						$"Die angegebene Quelle ist kein{ueService} {attribute.Name}.",
+						$"Die angegebene Quelle ist kein{suffix} {attribute.Name}.",
 						new[] { nameof(Quelle) });
 			}
 

@@ -88,27 +88,27 @@ namespace Telrovik.BusinessObjects.Rechnung.WorkflowDefinition
 				break;
 			}
 
-			var verb = termAttribute?.Accusative
+			var propertyName = termAttribute?.Accusative
 				?? displayAttribute?.Name
 				?? aufteilungProperty.Name;
 			if (components.Length > 1) {
 				if (this.Operator == ConditionOperator.IsEmpty || this.Operator == ConditionOperator.IsNotEmpty) {
-					verb += " mit";
+					propertyName += " mit";
 				} else {
-					verb += ", " + (gender == null ? "(deren/dessen)" : gender == Gender.Female ? "deren" : "dessen");
+					propertyName += ", " + (gender == null ? "(deren/dessen)" : gender == Gender.Female ? "deren" : "dessen");
 				}
 				for (var i = components.Length; i > 1; i--) {
 					PropertyInfo propertyInfo = GetPropertyInfo(components.Take(i).ToArray());
 					var displayAttr = propertyInfo.GetCustomAttribute<DisplayAttribute>();
-					if (i < components.Length) verb += " von";
-					verb += " " + (displayAttr?.Name ?? propertyInfo.Name);
+					if (i < components.Length) propertyName += " von";
+					propertyName += " " + (displayAttr?.Name ?? propertyInfo.Name);
 				}
 			}
             return string.Join(" ", new[]
 			{
 				quantor,
 				subjektArtikel,
-				verb,
+				propertyName,
 			}) + deklination + " " + operatorText;
         }
     }

@@ -128,18 +128,18 @@ namespace Telrovik.BusinessObjects.Rechnung.WorkflowDefinition
 	    protected PropertyInfo GetPropertyInfo(params string[] propertyPathParts)
 	    {
 		    if (!propertyPathParts.Any()) propertyPathParts = this.Property.Split('.');
-		    var verb = this is RechnungConditionDto ? typeof(RechnungDto).GetProperty(propertyPathParts[0])
+		    var propertyInfo = this is RechnungConditionDto ? typeof(RechnungDto).GetProperty(propertyPathParts[0])
                 : typeof(AufteilungDto).GetProperty(propertyPathParts[0]);
 		    for (var i = 1; i < propertyPathParts.Count(); i++)
 		    {
-			    var propertyType = verb.PropertyType;
+			    var propertyType = propertyInfo.PropertyType;
 			    var baseTypeAttribute = propertyType.GetCustomAttribute<BaseTypeAttribute>(true);
 			    if (baseTypeAttribute != null)
 				    propertyType = baseTypeAttribute.BaseType;
-			    verb = (propertyType.IsGenericType ? propertyType.GetGenericArguments().FirstOrDefault() : propertyType)
+			    propertyInfo = (propertyType.IsGenericType ? propertyType.GetGenericArguments().FirstOrDefault() : propertyType)
 				    .GetProperty(propertyPathParts[i]);
 		    }
-		    return verb;
+		    return propertyInfo;
 	    }
 	}
 }

@@ -17,8 +17,8 @@ namespace Telrovik.BusinessObjects.Rechnung.WorkflowDefinition
         public override string ToString()
         {
             var components = Property.Split('.');
-            var verb = typeof(RechnungDto).GetProperty(components[0]);
-            var propertyName = verb.GetCustomAttribute<DisplayAttribute>()?.Name ?? verb.Name; 
+            var rechnungProperty = typeof(RechnungDto).GetProperty(components[0]);
+            var propertyName = rechnungProperty.GetCustomAttribute<DisplayAttribute>()?.Name ?? rechnungProperty.Name; 
             if (components.Length > 1)
             {
                 propertyName = String.Empty;
