@@ -6,10 +6,8 @@ namespace Telrovik.BusinessObjects.Archive
 {
     [KnownType(typeof(D3OneArchiveData))]
     [KnownType(typeof(PathArchiveData))]
-    [KnownType(typeof(D3OneArchiveData))]
     [KnownType(typeof(DocumentArchiveData))]
     [KnownType(typeof(DummyArchiveData))]
-    [KnownType(typeof(PathArchiveData))]
     [Serializable]
     public class ArchiveData
     {

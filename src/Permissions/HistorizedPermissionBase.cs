@@ -5,8 +5,6 @@ namespace Telrovik.BusinessObjects.Permissions
 {
 	[KnownType(typeof(HistorizedPermission))]
 	[KnownType(typeof(HistorizedResponsibility))]
-	[KnownType(typeof(HistorizedPermission))]
-	[KnownType(typeof(HistorizedResponsibility))]
 	public class HistorizedPermissionBase
 	{
 		public DateTime From { get; set; }

@@ -23,9 +23,6 @@ namespace Telrovik.BusinessObjects.Rechnung
     [KnownType(typeof(RechnungEventWithPrüfungsergebnis))]
     [KnownType(typeof(RechnungEventWithRückstellungInfo))]
     [KnownType(typeof(RechnungEventWithComment))]
-    [KnownType(typeof(RechnungEventWithComment))]
-    [KnownType(typeof(RechnungEventWithPrüfungsergebnis))]
-    [KnownType(typeof(RechnungEventWithRückstellungInfo))]
     public class RechnungEvent
     {
         public NotificationEvents Event { get; set; }

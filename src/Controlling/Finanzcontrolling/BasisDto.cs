@@ -7,7 +7,6 @@ namespace Telrovik.BusinessObjects.Controlling.Finanzcontrolling
 {
     [DataContract]
     [KnownType(typeof(QuartalBasisDto))]
-    [KnownType(typeof(QuartalBasisDto))]
     public class BasisDto : IEquatable<BasisDto>, IComparable, IComparable<BasisDto>
     {
         public enum BasisType { Plan, Forecast, Ist }
